@@ -1,6 +1,7 @@
 // Stand-in for the game's scene files, which are not in the project: per scene, the objects its scripts
 // find by name. Each entry is a name, then ">message" for a button that sends it to the scene's object,
-// "@x,y" for a position, ":off" for a button that starts disabled and ":hidden" for a sprite that starts clear.
+// "@x,y" for a position (a button that flies in starts off the screen), ":off" for a button that starts
+// disabled and ":hidden" for a sprite that starts clear.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -14,12 +15,12 @@ namespace UnityEngine
 		{
 			{ "scene1", "" },
 			{ "scene2", "lock1 lock2 school>schoolbtn house>housebtn:off building>buildingbtn:off part psound click" },
-			{ "scene3", "knife breakfast@-1.3,-1.6 breakfasta:hidden front nechy@1.6,-1.6 Arrow:hidden next>next part psound click" },
-			{ "scene4", "iron@-4,-0.6211 cloth Arrow:hidden next>next part psound click" },
-			{ "scene5", "yellow green brown Arrow:hidden next>next part psound click" },
-			{ "scene6", "cloth cloth1 shoes Arrow:hidden next>next part psound click" },
-			{ "scene7", "pbottle gbottle b1 b2 b3 b4 Arrow:hidden next>next part psound click" },
-			{ "scene8", "i1 i2 i3 i4 i5 Arrow:hidden home>homebtn replay>replaybtn rate>rate part psound" },
+			{ "scene3", "knife breakfast@-1.3,-1.6 breakfasta:hidden front nechy@1.6,-1.6 Arrow:hidden next>next@7,0 part psound click" },
+			{ "scene4", "iron@-4,-0.6211 cloth Arrow:hidden next>next@7,0 part psound click" },
+			{ "scene5", "yellow green brown Arrow:hidden next>next@7,0 part psound click" },
+			{ "scene6", "cloth cloth1 shoes Arrow:hidden next>next@7,0 part psound click" },
+			{ "scene7", "pbottle gbottle b1 b2 b3 b4 Arrow:hidden next>next@7,0 part psound click" },
+			{ "scene8", "i1 i2 i3 i4 i5 Arrow:hidden home>homebtn@7,0 replay>replaybtn@7,0 rate>rate@7,0 part psound" },
 		};
 
 		internal static bool Has(string scene)

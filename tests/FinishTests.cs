@@ -28,6 +28,7 @@ public class FinishTests : GameTest
 		GameManager.Instance.c3 = 19;
 		PlayerPrefs.SetInt("l2", 1);
 		PlayerPrefs.SetInt("l3", 2);
+		At(button).position = new Vector3(2.9f, 0.55f);
 
 		Engine.Click(button);
 		Assert.Equal(scene, Engine.Scene);
@@ -40,6 +41,7 @@ public class FinishTests : GameTest
 	public void RateOpensTheStorePage()
 	{
 		Load("scene8");
+		At("rate").position = new Vector3(3.7f, 1.58f);
 		Engine.Click("rate");
 		Assert.True(Saw("url opened: market://details?id="));
 	}

@@ -38,6 +38,6 @@ public class IroningTests : GameTest
 		Engine.Wait(1);
 		Assert.Equal(scale, At("cloth").localScale.x);
 		AssertAt(-4, -0.6211f, At("iron").position);
-		Assert.Equal(0, At("next").position.x);
+		Assert.Equal(7, At("next").position.x);
 	}
 }

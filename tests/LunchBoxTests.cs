@@ -34,6 +34,17 @@ public class LunchBoxTests : GameTest
 	}
 
 	[Fact]
+	public void NextCannotBeClickedBeforeItComes()
+	{
+		Load("scene3");
+		Engine.Click("next");
+		Engine.Wait(0.5f);
+
+		Assert.Equal("scene3", Engine.Scene);
+		Assert.Equal(0, PlayerPrefs.GetInt("l3"));
+	}
+
+	[Fact]
 	public void KnifeCannotBeTakenWhileItSpringsIn()
 	{
 		Load("scene3");

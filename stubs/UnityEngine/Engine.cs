@@ -15,6 +15,8 @@ namespace UnityEngine
 		public const float FrameTime = 1f / 30f;
 		/// <summary>Frames the pointer takes to move to where a drag ends.</summary>
 		public const int MoveFrames = 10;
+		/// <summary>How far the screen reaches from its middle, in world units: the pointer can't press what lies beyond.</summary>
+		public const float ScreenHalfWidth = 5.12f, ScreenHalfHeight = 3.84f;
 
 		/// <summary>Where the lines go.</summary>
 		public static Action<string> Output = Console.WriteLine;
@@ -108,6 +110,11 @@ namespace UnityEngine
 			if (go == null)
 			{
 				Say("no object named " + name);
+				return false;
+			}
+			if (Math.Abs(go.transform.position.x) > ScreenHalfWidth || Math.Abs(go.transform.position.y) > ScreenHalfHeight)
+			{
+				Say(name + " is off the screen");
 				return false;
 			}
 			pointed = go;
