@@ -468,7 +468,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("pbottle"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene7").GetComponent<scene7>().ShoesStep22();
+                            GameObject.Find("scene7").GetComponent<scene7>().PbottleStep();
                             GameManager.Instance.dress7 = false;
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
                         }
@@ -493,7 +493,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("gbottle"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene7").GetComponent<scene7>().ShoesStep2211();
+                            GameObject.Find("scene7").GetComponent<scene7>().GbottleStep();
                             GameManager.Instance.dress8 = false;
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
                         }
@@ -518,7 +518,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("b1"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene7").GetComponent<scene7>().ShoesStep22111();
+                            GameObject.Find("scene7").GetComponent<scene7>().B1Step();
                             GameManager.Instance.dress9 = false;
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
                         }
@@ -543,7 +543,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("b2"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene7").GetComponent<scene7>().ShoesStep22111a();
+                            GameObject.Find("scene7").GetComponent<scene7>().B2Step();
                             GameManager.Instance.dress10 = false;
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
                         }
@@ -568,7 +568,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("b3"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene7").GetComponent<scene7>().ShoesStep22111a3();
+                            GameObject.Find("scene7").GetComponent<scene7>().B3Step();
                             GameManager.Instance.dress11 = false;
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
                         }
@@ -593,7 +593,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("b4"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene7").GetComponent<scene7>().ShoesStep22111a3a();
+                            GameObject.Find("scene7").GetComponent<scene7>().B4Step();
                             GameManager.Instance.dress12 = false;
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 6;
                         }

@@ -31,55 +31,55 @@ public class scene7 : MonoBehaviour {
 			
 		}
 	}
-	public void ShoesStep22() {
+	public void PbottleStep() {
 		// All six items snap to the same local spot at (-0.67, -1.48) and then spring to their own
 		// resting places.
-		iTween.MoveTo(GameObject.Find("pbottle"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "ShoesStep2", "oncompleteTarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("pbottle"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "PbottleStep2", "oncompleteTarget", this.gameObject));
 		
 	}
-	void ShoesStep2()  {
+	void PbottleStep2()  {
 		iTween.MoveTo(GameObject.Find("pbottle"), iTween.Hash("x",-0.67,"y",-2.3, "time", 1.5, "easetype", iTween.EaseType.spring));
 		// Each step-two callback adds one, so six distinct drops bring c2 from 0 to 6.
 		GameManager.Instance.c2++;
 	}
-	public void ShoesStep2211() {
-		iTween.MoveTo(GameObject.Find("gbottle"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "ShoesStep2a", "oncompleteTarget", this.gameObject));
+	public void GbottleStep() {
+		iTween.MoveTo(GameObject.Find("gbottle"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "GbottleStep2", "oncompleteTarget", this.gameObject));
 		
 	}
-	void ShoesStep2a()  {
+	void GbottleStep2()  {
 		// gbottle, b1 and b2 settle at the same point (-0.21, -2.13), so they end up overlapping.
 		iTween.MoveTo(GameObject.Find("gbottle"), iTween.Hash("x",-0.21,"y",-2.13, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c2++;
 	}
-	public void ShoesStep22111() {
-		iTween.MoveTo(GameObject.Find("b1"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "ShoesStep2aa", "oncompleteTarget", this.gameObject));
+	public void B1Step() {
+		iTween.MoveTo(GameObject.Find("b1"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "B1Step2", "oncompleteTarget", this.gameObject));
 		
 	}
-	void ShoesStep2aa()  {
+	void B1Step2()  {
 		iTween.MoveTo(GameObject.Find("b1"), iTween.Hash("x",-0.21,"y",-2.13, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c2++;
 	}
-	public void ShoesStep22111a() {
-		iTween.MoveTo(GameObject.Find("b2"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "ShoesStep2aa2", "oncompleteTarget", this.gameObject));
+	public void B2Step() {
+		iTween.MoveTo(GameObject.Find("b2"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "B2Step2", "oncompleteTarget", this.gameObject));
 		
 	}
-	void ShoesStep2aa2()  {
+	void B2Step2()  {
 		iTween.MoveTo(GameObject.Find("b2"), iTween.Hash("x",-0.21,"y",-2.13, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c2++;
 	}
-	public void ShoesStep22111a3() {
-		iTween.MoveTo(GameObject.Find("b3"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "ShoesStep2aa23", "oncompleteTarget", this.gameObject));
+	public void B3Step() {
+		iTween.MoveTo(GameObject.Find("b3"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "B3Step2", "oncompleteTarget", this.gameObject));
 		
 	}
-	void ShoesStep2aa23()  {
+	void B3Step2()  {
 		iTween.MoveTo(GameObject.Find("b3"), iTween.Hash("x",-1.11,"y",-2.13, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c2++;
 	}
-	public void ShoesStep22111a3a() {
-		iTween.MoveTo(GameObject.Find("b4"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "ShoesStep2aa234", "oncompleteTarget", this.gameObject));
+	public void B4Step() {
+		iTween.MoveTo(GameObject.Find("b4"), iTween.Hash("x",-0.67,"y",-1.48, "time", 0.01, "easetype", iTween.EaseType.linear, "islocal",true, "oncomplete", "B4Step2", "oncompleteTarget", this.gameObject));
 		
 	}
-	void ShoesStep2aa234()  {
+	void B4Step2()  {
 		iTween.MoveTo(GameObject.Find("b4"), iTween.Hash("x",-0.48,"y",-2.29, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c2++;
 	}
