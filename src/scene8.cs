@@ -28,7 +28,7 @@ public class scene8 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// c3 counts finished snaps, one per tepN call. Setting it to 19 makes this fire only once,
+		// c3 counts finished snaps, one per itemNStep2 call. Setting it to 19 makes this fire only once,
 		// because increments move it further from 5 until a button resets it to 0.
 		if(GameManager.Instance.c3==5){
 			print ("11");
@@ -42,46 +42,46 @@ public class scene8 : MonoBehaviour {
 	}
 	public void item1Step(){
 		// This is a near-instant jump to the slot's local position. oncompleteTarget makes iTween
-		// call tep2 on this object rather than on i1.
-		iTween.MoveTo(GameObject.Find ("i1"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","tep2","oncompleteTarget",this.gameObject));
+		// call item1Step2 on this object rather than on i1.
+		iTween.MoveTo(GameObject.Find ("i1"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","item1Step2","oncompleteTarget",this.gameObject));
 		
 		
 	}
-	void tep2(){
+	void item1Step2(){
 		// There is no islocal here, so iTween takes these as world coordinates and springs the
 		// item down over 1.5 s.
 		iTween.MoveTo(GameObject.Find ("i1"),iTween.Hash("x",2.87f,"y",-1.22f,"time",1.5f,"easetype",iTween.EaseType.spring));
 		GameManager.Instance.c3++;
 	}
 	public void item2Step(){
-		iTween.MoveTo(GameObject.Find ("i2"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","tep3","oncompleteTarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("i2"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","item2Step2","oncompleteTarget",this.gameObject));
 
 	}
-	void tep3(){
+	void item2Step2(){
 		iTween.MoveTo(GameObject.Find ("i2"),iTween.Hash("x",2.87f,"y",-1.22f,"time",1.5f,"easetype",iTween.EaseType.spring));
 		GameManager.Instance.c3++;
 	}
 	public void item3Step(){
-		iTween.MoveTo(GameObject.Find ("i3"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","tep4","oncompleteTarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("i3"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","item3Step2","oncompleteTarget",this.gameObject));
 
 	}
-	void tep4(){
+	void item3Step2(){
 		iTween.MoveTo(GameObject.Find ("i3"),iTween.Hash("x",2.87f,"y",-1.22f,"time",1.5f,"easetype",iTween.EaseType.spring));
 		GameManager.Instance.c3++;
 	}
 	public void item4Step(){
-		iTween.MoveTo(GameObject.Find ("i4"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","tep5","oncompleteTarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("i4"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","item4Step2","oncompleteTarget",this.gameObject));
 
 	}
-	void tep5(){
+	void item4Step2(){
 		iTween.MoveTo(GameObject.Find ("i4"),iTween.Hash("x",2.87f,"y",-1.22f,"time",1.5f,"easetype",iTween.EaseType.spring));
 		GameManager.Instance.c3++;
 	}
 	public void item5Step(){
-		iTween.MoveTo(GameObject.Find ("i5"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","tep6","oncompleteTarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find ("i5"),iTween.Hash("x",2.87f,"y",-0.06f,"time",0.01f,"easetype",iTween.EaseType.linear,"islocal",true,"oncomplete","item5Step2","oncompleteTarget",this.gameObject));
 
 	}
-	void tep6(){
+	void item5Step2(){
 		iTween.MoveTo(GameObject.Find ("i5"),iTween.Hash("x",2.87f,"y",-1.22f,"time",1.5f,"easetype",iTween.EaseType.spring));
 		GameManager.Instance.c3++;
 	}
