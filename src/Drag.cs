@@ -747,7 +747,7 @@ public class Drag : MonoBehaviour
                             iTween.Pause(GameObject.Find("knife"));
                             print("ranch2 in the drag");
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new UnityEngine.Color(1f, 1f, 1f, 0f);
-                            GameObject.Find("scene3").GetComponent<scene3>().item6Step();
+                            GameObject.Find("scene3").GetComponent<scene3>().knifeStep();
 
 
 

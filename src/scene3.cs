@@ -11,32 +11,32 @@ public class scene3 : MonoBehaviour {
 		TsAdsManager.InitializeAdmobInterstitial ();
 		// Drag is added only when this tween completes, so the knife cannot be grabbed while it is
 		// still flying in.
-		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("x", 0.85, "y", -1.34, "time" , 1.5,"easetype",iTween.EaseType.spring, "islocal",true,"oncomplete","appleDrag", "oncompleteTarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("knife"),iTween.Hash("x", 0.85, "y", -1.34, "time" , 1.5,"easetype",iTween.EaseType.spring, "islocal",true,"oncomplete","knifeDrag", "oncompleteTarget", this.gameObject));
 	}
-	void appleDrag(){
+	void knifeDrag(){
 		GameObject.Find("knife").AddComponent<ScaleBtnEffect>();         // Effect
 		GameObject.Find("knife").AddComponent<Drag>(); 		// Dragging
 	}
-	public void item6Step() {
-		// The 0.1-second snap to the cutting spot triggers Knifeagay, which starts the cut.
-		iTween.MoveTo(GameObject.Find("knife"), iTween.Hash("x",-1.33,"y",-2.0, "time", 0.1, "easetype", iTween.EaseType.spring, "islocal",true,"oncomplete","Knifeagay", "oncompleteTarget", this.gameObject));
+	public void knifeStep() {
+		// The 0.1-second snap to the cutting spot ends in startCut, which starts the cut.
+		iTween.MoveTo(GameObject.Find("knife"), iTween.Hash("x",-1.33,"y",-2.0, "time", 0.1, "easetype", iTween.EaseType.spring, "islocal",true,"oncomplete","startCut", "oncompleteTarget", this.gameObject));
 		GameObject.Find("knife").GetComponent<tk2dSprite>().SortingOrder = 35;
 	}
-	void Knifeagay(){
-		StartCoroutine (knifeD ());
-		// The 1.8-second delay runs past the 1.5-second cut in knifeD, so the breakfast becomes
+	void startCut(){
+		StartCoroutine (cutBreakfast ());
+		// The 1.8-second delay runs past the 1.5-second cut in cutBreakfast, so the breakfast becomes
 		// draggable only after its sprite has changed.
-		Invoke ("nextttStep", 1.8f);
+		Invoke ("breakfastDrag", 1.8f);
 	
 	}
-	IEnumerator knifeD(){
+	IEnumerator cutBreakfast(){
 		iTween.PunchPosition(GameObject.Find("knife"), iTween.Hash("x",-1.33, "time", 0.1, "easetype", iTween.EaseType.linear, "islocal",true, "looptype", iTween.LoopType.pingPong));
 		yield return new WaitForSeconds(1.5f);
 		GameObject.Find("breakfast").GetComponent<tk2dSprite>().SetSprite("a5");
 		GameObject.Find("knife").GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 	}
 
-	void nextttStep(){
+	void breakfastDrag(){
 		GameObject.Find("breakfast").AddComponent<ScaleBtnEffect>();         // Effect
 		GameObject.Find("breakfast").AddComponent<distance_formula2>();
 	}
