@@ -75,12 +75,12 @@ public class scene3 : MonoBehaviour {
 	}
 	void next() {
 		// The 0.4-second delay lets the click sound start before the level is replaced.
-		Invoke ("g", 0.4f);
+		Invoke ("loadNextScene", 0.4f);
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 		// Writing 2 to "l3" is what scene2 checks to unlock the house on the map.
 		PlayerPrefs.SetInt ("l3", 2);
 	}
-	void g(){
+	void loadNextScene(){
 		Application.LoadLevel("scene2");
 	}
 }

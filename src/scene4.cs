@@ -31,12 +31,12 @@ StartCoroutine(homef());
 		GameObject.Find("next").AddComponent<RightArrowEffect>();
 	}
 	void next() {
-		Invoke ("g", 0.4f);
+		Invoke ("loadNextScene", 0.4f);
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 		// Writing 1 to "l2" is what scene2 checks to unlock the building.
 		PlayerPrefs.SetInt ("l2", 1);
 	}
-	void g(){
+	void loadNextScene(){
 		Application.LoadLevel("scene2");
 	}
 	

@@ -69,10 +69,10 @@ public class scene6 : MonoBehaviour {
 		StartCoroutine(homef());
 	}
 	void next() {
-		Invoke ("g", 0.4f);
+		Invoke ("loadNextScene", 0.4f);
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 	}
-	void g(){
+	void loadNextScene(){
 		Application.LoadLevel("scene7");
 	}
 }

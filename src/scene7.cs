@@ -101,11 +101,11 @@ public class scene7 : MonoBehaviour {
 		StartCoroutine(homef());
 	}
 	void next() {
-		Invoke ("g", 0.4f);
+		Invoke ("loadNextScene", 0.4f);
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 	}
-	void g(){
-		// g runs 0.4 seconds after next, so the click sound can start before scene8 loads.
+	void loadNextScene(){
+		// loadNextScene runs 0.4 seconds after next, so the click sound can start before scene8 loads.
 		Application.LoadLevel("scene8");
 	}
 }

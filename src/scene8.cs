@@ -111,9 +111,9 @@ public class scene8 : MonoBehaviour {
 		iTween.MoveTo (GameObject.Find ("replay"),iTween.Hash("x",1.94f,"y", 1.59f, "time", .8f, "easetype", iTween.EaseType.easeInOutBack,"islocal", true));
 		iTween.MoveTo (GameObject.Find ("rate"),iTween.Hash("x",3.7f,"y",1.58f, "time", .8f, "easetype", iTween.EaseType.easeInOutBack,"islocal", true));
 		// The wobble starts 1 s later, after the 0.8 s fan-out has finished.
-		Invoke ("h",1);
+		Invoke ("wobble",1);
 	}
-	void h(){
+	void wobble(){
 		// pingPong loops never end on their own and keep running until stopped.
 		iTween.RotateBy (GameObject.Find ("home"), iTween.Hash ("z",-1, "easeType", "easeInOutBack",
 		                                                        "loopType", "pingPong","time",2f));
