@@ -33,17 +33,17 @@ public class scene2 : MonoBehaviour {
 	}
 	void housebtn(){
 		TsAdsManager.ShowAdmobInterstitial ();
-		StartCoroutine(homef2());
+		StartCoroutine(goToHouse());
 	}
 	void schoolbtn(){
 		TsAdsManager.ShowAdmobInterstitial ();
-		StartCoroutine(homef());
+		StartCoroutine(goToSchool());
 	}
 	void buildingbtn(){
 		TsAdsManager.ShowAdmobInterstitial ();
-		StartCoroutine(homef1());
+		StartCoroutine(goToBuilding());
 	}
-	IEnumerator homef(){
+	IEnumerator goToSchool(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
@@ -54,7 +54,7 @@ public class scene2 : MonoBehaviour {
 		GameObject.Find("psound").GetComponent<AudioSource>().Stop();
 		Application.LoadLevel("scene3");
 	}
-	IEnumerator homef1(){
+	IEnumerator goToBuilding(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
@@ -64,7 +64,7 @@ public class scene2 : MonoBehaviour {
 		Application.LoadLevel("scene5");
 
 	}
-	IEnumerator homef2(){
+	IEnumerator goToHouse(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		GameObject.Find("click").GetComponent<AudioSource>().Play();

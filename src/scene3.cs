@@ -63,9 +63,9 @@ public class scene3 : MonoBehaviour {
 	}
 	void effect1(){
 		GameObject.Find("next").AddComponent<RightArrowEffect>();
-		StartCoroutine(homef1());
+		StartCoroutine(celebrate());
 	}
-	IEnumerator homef1(){
+	IEnumerator celebrate(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		GameObject.Find("click").GetComponent<AudioSource>().Play();

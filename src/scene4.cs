@@ -15,9 +15,9 @@ public class scene4 : MonoBehaviour {
 	public void clothmove() {
 		// This move is not local, unlike the other tweens, so the coordinates are world positions.
 		iTween.MoveTo(GameObject.Find("iron"), iTween.Hash("x",-7, "y",-0.6211, "time", 0.2, "easetype", iTween.EaseType.linear,"oncomplete","nextButton", "oncompleteTarget", this.gameObject));
-StartCoroutine(homef());
+StartCoroutine(celebrate());
 	}
-	IEnumerator homef(){
+	IEnumerator celebrate(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(2);

@@ -58,7 +58,7 @@ public class scene5 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("brown"), iTween.Hash("x",-1.5,"y",-2.4, "time", 1.7, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c++;
 	}
-	IEnumerator homef(){
+	IEnumerator celebrate(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(2);
@@ -74,7 +74,7 @@ public class scene5 : MonoBehaviour {
 	}
 	void effect1(){
 		GameObject.Find("next").AddComponent<RightArrowEffect>();
-		StartCoroutine(homef());
+		StartCoroutine(celebrate());
 	}
 	void next() {
 		Invoke ("loadNextScene", 0.4f);

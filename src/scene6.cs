@@ -51,7 +51,7 @@ public class scene6 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("cloth1"), iTween.Hash("x",3.38,"y",-2.4, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c1++;
 	}
-	IEnumerator homef(){
+	IEnumerator celebrate(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(2);
@@ -66,7 +66,7 @@ public class scene6 : MonoBehaviour {
 		// next button at once.
 		iTween.PunchPosition(GameObject.Find("next"), iTween.Hash("x",-1.24,"y",-1.83, "time", 1.1, "easetype", iTween.EaseType.linear));
 		GameObject.Find("next").AddComponent<RightArrowEffect>();
-		StartCoroutine(homef());
+		StartCoroutine(celebrate());
 	}
 	void next() {
 		Invoke ("loadNextScene", 0.4f);

@@ -83,7 +83,7 @@ public class scene7 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("b4"), iTween.Hash("x",-0.48,"y",-2.29, "time", 1.5, "easetype", iTween.EaseType.spring));
 		GameManager.Instance.c2++;
 	}
-	IEnumerator homef(){
+	IEnumerator celebrate(){
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		yield return new WaitForSeconds(2);
@@ -98,7 +98,7 @@ public class scene7 : MonoBehaviour {
 		// compared with its resting spot.
 		iTween.PunchPosition(GameObject.Find("next"), iTween.Hash("x",3.19,"y",-2.32, "time", 1.1, "easetype", iTween.EaseType.linear));
 		GameObject.Find("next").AddComponent<RightArrowEffect>();
-		StartCoroutine(homef());
+		StartCoroutine(celebrate());
 	}
 	void next() {
 		Invoke ("loadNextScene", 0.4f);

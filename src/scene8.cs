@@ -34,10 +34,10 @@ public class scene8 : MonoBehaviour {
 			print ("11");
 			GameManager.Instance.c3=19;
 			
-			// The buttons start at 2.3 s, while the homef celebration runs until 2.5 s (0.5 s
+			// The buttons start at 2.3 s, while the celebration runs until 2.5 s (0.5 s
 			// delay plus 2 s).
 			Invoke ("nextButton",2.3f);
-			StartCoroutine(homef());
+			StartCoroutine(celebrate());
 		}
 	}
 	public void item1Step(){
@@ -85,7 +85,7 @@ public class scene8 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find ("i5"),iTween.Hash("x",2.87f,"y",-1.22f,"time",1.5f,"easetype",iTween.EaseType.spring));
 		GameManager.Instance.c3++;
 	}
-	IEnumerator homef(){
+	IEnumerator celebrate(){
 		yield return new WaitForSeconds(0.5f);
 				GameObject.Find ("part").GetComponent<ParticleSystem>().Play ();
 				GameObject.Find ("psound").GetComponent<AudioSource>().Play ();
