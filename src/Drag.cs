@@ -9,9 +9,6 @@ using System;
 [RequireComponent(typeof(BoxCollider))]
 public class Drag : MonoBehaviour
 {
-     int flag1 = 0;
-     int flag2 = 0;
-
     private Vector3 screenPoint;
     private Vector3 offset;
     public Vector3 pos;
