@@ -97,16 +97,16 @@ public class scene8 : MonoBehaviour {
 	
 	void nextButton(){
 		
-		// All three buttons first gather at one point. 0.2 s later nextButton1 fans out replay and
+		// All three buttons first gather at one point. 0.2 s later fanOutButtons fans out replay and
 		// rate, while home stays here.
 		iTween.MoveTo (GameObject.Find ("home"),iTween.Hash("x",2.9f,"y", 0.55f, "time", .3f, "easetype", iTween.EaseType.easeOutBounce,"islocal", true));
 		iTween.MoveTo (GameObject.Find ("replay"),iTween.Hash("x",2.9f,"y", 0.55f, "time", .3f, "easetype", iTween.EaseType.easeOutBounce,"islocal", true));
 		iTween.MoveTo (GameObject.Find ("rate"),iTween.Hash("x",2.9f,"y", 0.55f, "time", .3f, "easetype", iTween.EaseType.easeOutBounce,"islocal", true));
 		TsAdsManager.ShowChartboost();
-		Invoke ("nextButton1",0.2f);
+		Invoke ("fanOutButtons",0.2f);
 		
 	}
-	void nextButton1(){
+	void fanOutButtons(){
 		
 		iTween.MoveTo (GameObject.Find ("replay"),iTween.Hash("x",1.94f,"y", 1.59f, "time", .8f, "easetype", iTween.EaseType.easeInOutBack,"islocal", true));
 		iTween.MoveTo (GameObject.Find ("rate"),iTween.Hash("x",3.7f,"y",1.58f, "time", .8f, "easetype", iTween.EaseType.easeInOutBack,"islocal", true));
